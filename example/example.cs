@@ -33,6 +33,6 @@ public class example {
 	}
 
 	static void print(gamecore core) {
-		Console.WriteLine($"{Application.loadedLevelName}: timeScale {Time.timeScale}, audio paused {AudioListener.pause}, gameover {gamecore.gameover}, gamesucess {gamecore.gamesucess}, touch {core.toch.activeSelf}, escape {core.mypause.escape}, showpasue {core.mypause.showpasue}, PlayerPrefs {PlayerPrefs.GetInt(Application.loadedLevelName)}, level asked {Application.requested?.ToString() ?? "none"}");
+		Console.WriteLine($"{Application.loadedLevelName}: timeScale {Time.timeScale}, audio paused {AudioListener.pause}, gameover {gamecore.gameover}, gamesucess {gamecore.gamesucess}, touch {core.toch.activeSelf}, escape {core.mypause.escape}, showpasue {core.mypause.showpasue}, PlayerPrefs {PlayerPrefs.GetInt(Application.loadedLevelName)}, level asked {Application.requested}");
 	}
 }

@@ -3,8 +3,8 @@ using System;
 using System.Collections.Generic;
 
 public class ConsoliAds {
-	public static ConsoliAds Instance = new ConsoliAds();
-	public List<string> calls = new List<string>();
+	public static ConsoliAds Instance = new();
+	public List<string> calls = new();
 
 	public void hideAdmobBanner() { record("hideAdmobBanner()"); }
 

@@ -7,9 +7,9 @@ using System.Reflection;
 namespace UnityEngine {
 
 	public class MonoBehaviour {
-		// Calls Start, OnGUI or another method by name, private or not, as Unity does.
+		// Calls a private method by name, as Unity calls Start and OnGUI.
 		public void SendMessage(string methodName) {
-			GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
+			GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
 		}
 	}
 
@@ -60,8 +60,8 @@ namespace UnityEngine {
 	}
 
 	public static class PlayerPrefs {
-		static Dictionary<string, int> ints = new Dictionary<string, int>();
+		static Dictionary<string, int> ints = new();
 		public static void SetInt(string key, int value) { ints[key] = value; }
-		public static int GetInt(string key) { return ints.GetValueOrDefault(key); }
+		public static int GetInt(string key) => ints.GetValueOrDefault(key);
 	}
 }
