@@ -20,14 +20,14 @@ public class tests {
 
 	[Fact]
 	public void start_undoes_a_frozen_screen_and_lets_the_ad_show_again() {
-		var core = scene(1, true, false);
+		var core = scene(1, true, true);
 		frame(core);
 		AudioListener.pause = true;
 		core.SendMessage("Start");
 		Assert.Equal((1f, false, false, false, true), (Time.timeScale, AudioListener.pause, gamecore.gameover, gamecore.gamesucess, core.toch.activeSelf));
 		gamecore.gameover = true;
 		frame(core);
-		Assert.Equal("ShowAd(2) hideAdmobBanner() ShowAd(2)", ads);
+		Assert.Equal("ShowAd(2) ShowAd(2) hideAdmobBanner() ShowAd(2)", ads);
 	}
 
 	[Fact]
