@@ -39,7 +39,7 @@ public class gamecore : MonoBehaviour {
     /// Read once when the component is created. At 1080 wide, a rect at SW*0.3 starts at x 324.
     /// </summary>
     float SW = Screen.width;
-    float SH = Screen.width;
+    float SH = Screen.height;
 	
 	// Update is called once per frame
 	void Update () {

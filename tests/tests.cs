@@ -36,7 +36,7 @@ public class tests {
 		core.mypause.escape = core.mypause.showpasue = true;
 		frame(core);
 		Assert.Equal((0f, false, false, false), (Time.timeScale, core.toch.activeSelf, core.mypause.escape, core.mypause.showpasue));
-		frame(core, 400, 1170);
+		frame(core, 400, 1210);
 		Assert.Equal("ShowAd(2)", ads);
 		Assert.Equal(4, Application.requested);
 	}
