@@ -99,10 +99,9 @@ public class gamecore : MonoBehaviour {
 
 		    Time.timeScale=0;
 			
-			string s = Application.loadedLevelName;
 			// The key is the scene name and the value is 1. It is rewritten on every OnGUI call
 			// while this screen shows.
-			PlayerPrefs.SetInt(s,1);
+			PlayerPrefs.SetInt(Application.loadedLevelName,1);
 			
 			GUI.Box(new Rect(SW*0.3f,SH*0.1f,SW*0.4f,SH*0.4f ),string.Empty ,myskin.customStyles[1]);
 
